@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -243,6 +244,27 @@ namespace Timer.Tests
             box = new Box("OK");
             _form.Close();
             Assert.True(_form.IsDisposed);
+        }
+
+        [Fact]
+        public void ShutDownAtTimeOverClosesAndAsksCmdToShutDown()
+        {
+            string stubs = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(stubs, "stubs")))
+            {
+                stubs = Path.GetDirectoryName(stubs);
+            }
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("CMD_EXE_LOG", log);
+
+            Get<CheckBox>("CBTurnOffPc").Checked = true;
+            Start("1");
+            Tick(61);
+
+            Assert.True(_form.IsDisposed);
+            Assert.Equal(new[] { "shutdown -s -t 10" }, File.ReadAllLines(log));
+            File.Delete(log);
         }
     }
 }
