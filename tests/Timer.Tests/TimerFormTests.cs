@@ -38,6 +38,8 @@ namespace Timer.Tests
             return (T)typeof(TimerForm).GetField(name, Private).GetValue(_form);
         }
 
+        private System.Windows.Forms.Timer InnerTimer => Component<System.Windows.Forms.Timer>("TInnerTimer");
+
         private string TextOf(string name)
         {
             return Get<Control>(name).Text;
@@ -140,7 +142,7 @@ namespace Timer.Tests
                 Press(Keys.Return);
 
                 Assert.Equal("Notice your input!Number required!", TextOf("LStatus"));
-                Assert.False(Component<System.Windows.Forms.Timer>("TInnerTimer").Enabled);
+                Assert.False(InnerTimer.Enabled);
                 Assert.False(Get<Button>("BPause").Enabled);
                 Assert.True(_form.Visible);
             }
@@ -152,11 +154,11 @@ namespace Timer.Tests
             Start("1");
             Get<Button>("BPause").PerformClick();
             Assert.Equal("GoOn", TextOf("BPause"));
-            Assert.False(Component<System.Windows.Forms.Timer>("TInnerTimer").Enabled);
+            Assert.False(InnerTimer.Enabled);
 
             Get<Button>("BPause").PerformClick();
             Assert.Equal("Pause", TextOf("BPause"));
-            Assert.True(Component<System.Windows.Forms.Timer>("TInnerTimer").Enabled);
+            Assert.True(InnerTimer.Enabled);
         }
 
         [Fact]
@@ -185,7 +187,7 @@ namespace Timer.Tests
             Press(Keys.Return);
 
             Assert.False(_form.Visible);
-            Assert.True(Component<System.Windows.Forms.Timer>("TInnerTimer").Enabled);
+            Assert.True(InnerTimer.Enabled);
             Assert.Equal("Remain:00:03:00", TextOf("LStatus"));
         }
 
@@ -200,7 +202,7 @@ namespace Timer.Tests
             Assert.Equal("Warning", box.Caption);
             Assert.Equal("Time you set is over!!!\r\nReason:Rest your eyes", box.Message);
             Assert.True(_form.Visible);
-            Assert.False(Component<System.Windows.Forms.Timer>("TInnerTimer").Enabled);
+            Assert.False(InnerTimer.Enabled);
         }
 
         [Fact]
@@ -226,7 +228,7 @@ namespace Timer.Tests
                 Tick(61);
                 Assert.Equal("Warning", box.Caption);
                 Assert.Equal("Remain:00:01:00", TextOf("LStatus"));
-                Assert.True(Component<System.Windows.Forms.Timer>("TInnerTimer").Enabled);
+                Assert.True(InnerTimer.Enabled);
             }
             Assert.False(_form.Visible);
         }
@@ -249,13 +251,13 @@ namespace Timer.Tests
         [Fact]
         public void ShutDownAtTimeOverClosesAndAsksCmdToShutDown()
         {
-            string stubs = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(stubs, "stubs")))
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs")))
             {
-                stubs = Path.GetDirectoryName(stubs);
+                root = Path.GetDirectoryName(root);
             }
             string log = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(root, "stubs") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("CMD_EXE_LOG", log);
 
             Get<CheckBox>("CBTurnOffPc").Checked = true;
